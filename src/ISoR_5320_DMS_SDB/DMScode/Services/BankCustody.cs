@@ -1,0 +1,78 @@
+namespace NORSATIX.Isor.Core.DMS.Services
+{
+	using System.Xml.Serialization;
+
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://rb.cz/dms/dds/trf/bankCustody/1.0", IsNullable=false)]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://rb.cz/dms/dds/trf/bankCustody/1.0")]
+	public partial class bankCustody
+	{
+		
+		private bankCustodyTechnicalMetadata technicalMetadataField;
+		
+		private bankCustodyProvider providerField;
+		
+		private bankCustodyCollateralCard collateralCardField;
+		
+		private bankCustodyEmployee[] employeesField;
+
+		public System.Xml.XmlElement SerializeToXmlElement()
+		{
+			var xml = Utils.ObjectSerializer.SerializeToXmlElement(this, "bc", "http://rb.cz/dms/dds/trf/bankCustody/1.0");
+			xml.RemoveAllAttributes();
+			return xml;
+		}
+		
+		public bankCustodyTechnicalMetadata technicalMetadata
+		{
+			get
+			{
+				return this.technicalMetadataField;
+			}
+			set
+			{
+				this.technicalMetadataField = value;
+			}
+		}
+		
+		public bankCustodyProvider provider
+		{
+			get
+			{
+				return this.providerField;
+			}
+			set
+			{
+				this.providerField = value;
+			}
+		}
+		
+		public bankCustodyCollateralCard collateralCard
+		{
+			get
+			{
+				return this.collateralCardField;
+			}
+			set
+			{
+				this.collateralCardField = value;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlArrayItemAttribute("employee", IsNullable=false)]
+		public bankCustodyEmployee[] employees
+		{
+			get
+			{
+				return this.employeesField;
+			}
+			set
+			{
+				this.employeesField = value;
+			}
+		}
+	}
+}
