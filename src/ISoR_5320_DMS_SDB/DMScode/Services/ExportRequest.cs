@@ -54,6 +54,12 @@ namespace NORSATIX.Isor.Core.DMS.Services
 		public string IDKZ;
 	}
 
+	public class DmsInfo
+	{
+		public string DocumentId;
+		public string VersionId;
+	}
+
 	public class DmsDocumentInfo
 	{
 		public string DocumentId;

@@ -1,12 +1,4 @@
-using cz.belletix.isor.Utils;
-using DapiCommon.Utils;
-using DapiCommon.Utils.Common;
-using DapiCommon.Utils.Config;
-using DapiCommon.Utils.Consts;
-using DapiCommon.Utils.Log;
-using DapiCommon.Utils.Log.Messages;
 using NORSATIX.Isor.Core.Common.Utils;
-using NORSATIX.Isor.Integration.Common.FaultExceptions;
 using NORSATIX.Isor.Integration.IntegrationServices.Communication;
 using NORSATIX.Isor.Integration.IntegrationServices.Constants;
 using NORSATIX.Isor.Integration.IntegrationServices.Enums;
