@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -53,6 +54,8 @@ namespace NORSATIX.Isor.Integration.IntegrationServices.Communication
 		private readonly TRequest request;
 		private readonly string culture;
 		private readonly XmlSerializerNamespaces xmlns;
+		/// <summary>XmlSerializers built with a root attribute are not cached by .NET and each one leaves an assembly loaded: kept here, one per choice element</summary>
+		private static readonly ConcurrentDictionary<string, XmlSerializer> choiceSerializers = new ConcurrentDictionary<string, XmlSerializer>();
 
 		public CommunicationObject(string configurationKey, string serviceName, TRequest request, string culture, XmlSerializerNamespaces xmlns = null)
 		{
@@ -102,7 +105,8 @@ namespace NORSATIX.Isor.Integration.IntegrationServices.Communication
 				{
 					XmlElement choice = answer.DocumentElement.ChildNodes.OfType<XmlElement>().SelectMany(e => e.ChildNodes.OfType<XmlElement>()).FirstOrDefault(e => e.LocalName == ResponseChoiceXmlElement);
 					object responsePart = typeof(TResponse).GetProperty("response").GetValue(response);
-					responsePart.GetType().GetProperty("Item").SetValue(responsePart, choice == null ? null : new XmlSerializer(ResponseChoiceType, new XmlRootAttribute(ResponseChoiceXmlElement) { Namespace = choice.NamespaceURI }).Deserialize(new XmlNodeReader(choice)));
+					responsePart.GetType().GetProperty("Item").SetValue(responsePart, choice == null ? null : choiceSerializers.GetOrAdd(ResponseChoiceType.FullName + " " + choice.NamespaceURI + " " + ResponseChoiceXmlElement,
+						key => new XmlSerializer(ResponseChoiceType, new XmlRootAttribute(ResponseChoiceXmlElement) { Namespace = choice.NamespaceURI })).Deserialize(new XmlNodeReader(choice)));
 				}
 				return response;
 			}
