@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Installs (when missing) and starts the servers the tests and the example need, on 127.0.0.1:
 # MariaDB in sql_mode=ORACLE, standing in for the ISoR Oracle database (database isor, user isor, the schema loaded),
-# and OpenSSH's sshd on port 2222 as the DMS SFTP drop (user dmsupload, directory /home/dmsupload/upload).
+# and OpenSSH's sshd on port 2222 as the DMS SFTP drop (user dmsupload, directory /home/dmsupload/upload,
+# host key /etc/ssh/ssh_host_ed25519_key, which the DMS_SFTP_HostKeyFile setting names).
 # Running it again does no harm.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -24,5 +25,5 @@ echo 'dmsupload:dmsupload' | chpasswd
 mkdir -p /home/dmsupload/upload && chown dmsupload /home/dmsupload/upload
 if ! pgrep -f 'sshd -p 2222' >/dev/null; then
 	mkdir -p /run/sshd && ssh-keygen -A >/dev/null
-	/usr/sbin/sshd -p 2222 -o ListenAddress=127.0.0.1 -o PasswordAuthentication=yes
+	/usr/sbin/sshd -p 2222 -o ListenAddress=127.0.0.1 -o PasswordAuthentication=yes -o HostKey=/etc/ssh/ssh_host_ed25519_key
 fi

@@ -37,20 +37,23 @@ public class SftpUploaderTests
 		}
 	}
 
-	[Fact]
-	public void AFailedUploadReturnsFalseAndIsLogged()
+	[Theory]
+	[InlineData("DMS_SFTP_Password", "wrong", "SshAuthenticationException")]
+	[InlineData("DMS_SFTP_HostKeyFile", "/etc/ssh/ssh_host_rsa_key.pub", "SshConnectionException")]
+	public void AFailedUploadReturnsFalseAndIsLogged(string key, string value, string exception)
 	{
 		StringWriter log = new StringWriter();
-		Setting("DMS_SFTP_Password", "wrong");
+		string original = ConfigurationManager.AppSettings[key];
+		Setting(key, value);
 		try
 		{
 			Assert.False(new SftpUploader(new Logger(log)).UploadFile(new MemoryStream(), "refused.pdf", out string message));
 			Assert.StartsWith("GENERAL EXCEPTION: ", message);
-			Assert.Contains("SFTP_ERROR: refused.pdf - Renci.SshNet.Common.SshAuthenticationException", log.ToString());
+			Assert.Contains("SFTP_ERROR: refused.pdf - Renci.SshNet.Common." + exception, log.ToString());
 		}
 		finally
 		{
-			Setting("DMS_SFTP_Password", "dmsupload");
+			Setting(key, original);
 		}
 	}
 }

@@ -28,6 +28,10 @@ namespace NORSATIX.Isor.Core.DMS.Services.SSH
 		{
 			get { return System.Configuration.ConfigurationManager.AppSettings["DMS_SFTP_Directory"]; }
 		}
+		public static string HostKeyFile
+		{
+			get { return System.Configuration.ConfigurationManager.AppSettings["DMS_SFTP_HostKeyFile"]; }
+		}
 	}
 
 	public class SftpUploader
@@ -45,6 +49,7 @@ namespace NORSATIX.Isor.Core.DMS.Services.SSH
 			{
 				using (SftpClient client = new SftpClient(SftpSettings.Server, SftpSettings.Port, SftpSettings.Username, SftpSettings.Password))
 				{
+					client.HostKeyReceived += (sender, e) => e.CanTrust = Convert.ToBase64String(e.HostKey) == File.ReadAllText(SftpSettings.HostKeyFile).Split(' ')[1];
 					client.Connect();
 
 					if (!client.IsConnected)
