@@ -343,7 +343,7 @@ namespace NORSATIX.Isor.Core.DMS.Services
 				const int resultCode = 0;
 				entDocumentResponse response = null;
 				string additionalInformation = null;
-				string xmlRequest = co.Serialize(false);
+				co.Serialize(false);
 
 				method = "HandleResponse";
 				InterfaceResponseHelper.HandleResponse(resultCode, co, () =>
@@ -491,7 +491,7 @@ namespace NORSATIX.Isor.Core.DMS.Services
 				const int resultCode = 0;
 				entDocumentResponse response = null;
 				string additionalInformation = null;
-				string xmlRequest = co.Serialize(false);
+				co.Serialize(false);
 
 				method = "HandleResponse";
 				InterfaceResponseHelper.HandleResponse(resultCode, co, () =>
@@ -691,9 +691,8 @@ namespace NORSATIX.Isor.Core.DMS.Services
 			StringWriter stringWriter = new StringWriter();
 			XmlWriterSettings settings = new XmlWriterSettings();
 			settings.Indent = true;
-			Type t = typeof(TRequestData);
 			XmlWriter writer = XmlWriter.Create(stringWriter, settings);
-			XmlSerializer ser = new XmlSerializer(t);
+			XmlSerializer ser = new XmlSerializer(typeof(TRequestData));
 			ser.Serialize(writer, obj);
 			writer.Close();
 			return stringWriter.ToString();
@@ -703,9 +702,8 @@ namespace NORSATIX.Isor.Core.DMS.Services
 		/// </summary>
 		private static TResponseData Deserialize<TResponseData>(XmlDocument xmlDoc)
 			{
-			Type t = typeof(TResponseData);
 			XmlReader reader = XmlReader.Create(new StringReader(xmlDoc.OuterXml));
-			XmlSerializer ser = new XmlSerializer(t);
+			XmlSerializer ser = new XmlSerializer(typeof(TResponseData));
 			TResponseData retVal = (TResponseData)ser.Deserialize(reader);
 			reader.Close();
 			return retVal;
